@@ -125,17 +125,18 @@ public class StatsControllerTests
 		Assert.Equal(65784, stats.Penalty);
 		Assert.Equal(6, stats.Quota);
 
-		stats.Factor = -5;
-		stats.repeatLimit = 2;
+		stats.Factor = 0;
+		stats.repeatLimit = 3;
 		stats.AccumulateRamp();
-		Assert.Equal(-4, stats.Factor);
-		Assert.Equal(-2, stats.repeatLimit);
+		Assert.Equal(3, stats.Factor);
+		Assert.Equal(9, stats.Ramp);
+		Assert.Equal(3, stats.repeatLimit);
 		Assert.Equal(3, stats.Passes);
 
 		stats.divisor = 5;
 		stats.ApplyRamp();
-		Assert.Equal(13, stats.Ramp);
-		Assert.Equal(85, stats.Bonus);
+		Assert.Equal(19, stats.Ramp);
+		Assert.Equal(145, stats.Bonus);
 		Assert.Equal("", stats.Caption);
 
 		stats.displayText = "[{0}]";
@@ -160,15 +161,15 @@ public class StatsControllerTests
 		Assert.Equal(16, stats.Tally);
 
 		stats.ProcessPasses();
-		Assert.Equal(15, stats.Tally);
-		Assert.Equal(352, stats.Total);
-		Assert.Equal(-348, stats.Remaining);
+		Assert.Equal(25, stats.Tally);
+		Assert.Equal(592, stats.Total);
+		Assert.Equal(-588, stats.Remaining);
 
 		stats.ComputeFactors();
-		Assert.Equal(-348, stats.Capacity);
-		Assert.Equal(1124, stats.Factor);
-		Assert.Equal(-396372, stats.Multiplier);
-		Assert.Equal(107, stats.Bonus);
+		Assert.Equal(-588, stats.Capacity);
+		Assert.Equal(1114, stats.Factor);
+		Assert.Equal(-669732, stats.Multiplier);
+		Assert.Equal(167, stats.Bonus);
 
 		stats.PrepareCycles();
 		Assert.Equal(6, stats.Bonus);

@@ -758,7 +758,7 @@ public class StatsController : MonoBehaviour
 		for (int a = 0; a < repeatLimit; a++)
 		{
 			Factor++;
-			repeatLimit += Factor;
+			Ramp += Factor;
 		}
 		{
 			if (Ready && Disabled)
