@@ -22,7 +22,7 @@ public class StatsControllerTests
 		stats.ApplyDefaults();
 		Assert.Equal(55491, stats.Total);
 		Assert.Equal(2, stats.Slots);
-		Assert.Equal(2745d, stats.initialAmount);
+		Assert.Equal(5664d, stats.initialAmount);
 		Assert.Equal(25, stats.Remaining);
 
 		stats.Summary = "S{0}";
@@ -207,8 +207,9 @@ public class StatsControllerTests
 		Assert.Equal("o-x", stats.CachedText);
 
 		stats.BonusTotal = 1;
+		stats.PeakRate = 2;
 		stats.SyncCaptions();
-		Assert.Equal(1.5625, stats.initialAmount);
+		Assert.Equal(2.5, stats.initialAmount);
 		Assert.Equal(10, stats.Quota);
 		Assert.Equal("<o-x>", stats.CachedText);
 		Assert.Equal("<{0}-x>", stats.outputText);

@@ -15,6 +15,7 @@ public class StatsController : MonoBehaviour
 	private float scale;
 	public bool isLocked;
 	public double currentRate;
+	private double peakRate;
 	public int baseCount;
 	private string prefixText;
 	public int divisor;
@@ -63,11 +64,11 @@ public class StatsController : MonoBehaviour
 	{
 		get
 		{
-			return currentRate;
+			return peakRate;
 		}
 		set
 		{
-			currentRate = value;
+			peakRate = value;
 		}
 	}
 
