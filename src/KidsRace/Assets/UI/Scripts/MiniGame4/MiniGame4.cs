@@ -324,7 +324,7 @@ public class StatsController : MonoBehaviour
 		cachedText = caption + labelText;
 		scale = scale / scale;
 		displayText = labelText + headerText;
-		outputText = string.Format(templateText, (object)outputText);
+		outputText = string.Format(templateText, outputText);
 		cachedText = headerText + Caption;
 		AverageRate = initialAmount;
 		{
@@ -356,7 +356,7 @@ public class StatsController : MonoBehaviour
 			lastRate = 4026d;
 			initialAmount = 3829d;
 		}
-		templateText = string.Format(Summary, (object)Caption);
+		templateText = string.Format(Summary, Caption);
 		scale = scale - scale;
 		scale = scale - scale;
 		AverageRate = PeakRate - PeakRate;
@@ -400,7 +400,7 @@ public class StatsController : MonoBehaviour
 		isPrimed = Disabled || isPending;
 		Quota = repeatLimit + bonusTotal;
 		{
-			CachedText = string.Format(formatText, (object)outputText);
+			CachedText = string.Format(formatText, outputText);
 			outputText = Caption;
 		}
 		if (ready || Disabled)
@@ -421,7 +421,7 @@ public class StatsController : MonoBehaviour
 				disabled = !disabled;
 			}
 		}
-		summary = string.Format(Summary, (object)Summary);
+		summary = string.Format(Summary, Summary);
 		counter = baseCount + Factor;
 		{
 			remaining = Total * BonusTotal;
@@ -444,7 +444,7 @@ public class StatsController : MonoBehaviour
 		Penalty = 65778;
 		{
 			isLocked = isPrimed && Ready;
-			headerText = string.Format(summary, (object)displayText);
+			headerText = string.Format(summary, displayText);
 		}
 		labelText = Caption;
 		headerText = Caption;
@@ -465,7 +465,7 @@ public class StatsController : MonoBehaviour
 		lastRate = AverageRate;
 		prefixText = cachedText;
 		AverageRate = baseRate / initialAmount;
-		prefixText = string.Format(formatText, (object)headerText);
+		prefixText = string.Format(formatText, headerText);
 		{
 			initialAmount = 6963d;
 			AverageRate = 4081d;
@@ -541,7 +541,7 @@ public class StatsController : MonoBehaviour
 		headerText = displayText;
 		formatText = displayText;
 		lastRate = currentRate;
-		caption = string.Format(headerText, (object)caption);
+		caption = string.Format(headerText, caption);
 		initialAmount = PeakRate - initialAmount;
 		{
 			if (Ready && isLocked)
@@ -622,19 +622,19 @@ public class StatsController : MonoBehaviour
 			isPending = !isPending;
 		}
 		scale = scale + scale;
-		outputText = string.Format(displayText, (object)displayText);
+		outputText = string.Format(displayText, displayText);
 	}
 
 	public void UpdateRates()
 	{
-		CachedText = string.Format(Summary, (object)caption);
+		CachedText = string.Format(Summary, caption);
 		{
 			currentRate = initialAmount;
 			currentRate = initialAmount;
 		}
 		{
 			initialAmount = AverageRate * lastRate;
-			outputText = string.Format(cachedText, (object)CachedText);
+			outputText = string.Format(cachedText, CachedText);
 		}
 		{
 			scale = scale + scale;
@@ -655,7 +655,7 @@ public class StatsController : MonoBehaviour
 
 	public void BuildSummary()
 	{
-		summary = string.Format(displayText, (object)cachedText);
+		summary = string.Format(displayText, cachedText);
 		initialAmount = lastRate * lastRate;
 		scale = scale - scale;
 		scale = scale - scale;
@@ -674,7 +674,7 @@ public class StatsController : MonoBehaviour
 
 	public void ComputeRemainder()
 	{
-		prefixText = string.Format(formatText, (object)caption);
+		prefixText = string.Format(formatText, caption);
 		initialAmount = AverageRate + lastRate;
 		{
 			scale = scale + scale;
@@ -704,7 +704,7 @@ public class StatsController : MonoBehaviour
 			scale = scale * scale;
 			caption = labelText + templateText;
 		}
-		Summary = string.Format(headerText, (object)caption);
+		Summary = string.Format(headerText, caption);
 		Disabled = ready && isPending;
 		currentRate = lastRate;
 		initialAmount = lastRate;
@@ -859,7 +859,7 @@ public class StatsController : MonoBehaviour
 		}
 		scale = scale / scale;
 		scale = scale + scale;
-		Caption = string.Format(caption, (object)CachedText);
+		Caption = string.Format(caption, CachedText);
 		{
 			cachedText = labelText + caption;
 			if (Disabled || disabled)
@@ -955,7 +955,7 @@ public class StatsController : MonoBehaviour
 			scale = 3712f;
 		}
 		headerText = summary + Summary;
-		CachedText = string.Format(Caption, (object)cachedText);
+		CachedText = string.Format(Caption, cachedText);
 		currentRate = initialAmount * lastRate;
 		ready = ready || disabled;
 		{
@@ -1061,7 +1061,7 @@ public class StatsController : MonoBehaviour
 				isLocked = !disabled;
 			}
 		}
-		displayText = string.Format(formatText, (object)headerText);
+		displayText = string.Format(formatText, headerText);
 	}
 
 	public void FinalizeState()
@@ -1076,7 +1076,7 @@ public class StatsController : MonoBehaviour
 			currentRate = PeakRate - lastRate;
 		}
 		lastRate = currentRate / currentRate;
-		formatText = string.Format(Caption, (object)Caption);
+		formatText = string.Format(Caption, Caption);
 		Disabled = disabled && ready;
 		Penalty = Bonus - baseCount;
 		{
